@@ -94,6 +94,8 @@ namespace DigitalClockMini
             regkey.Close();
 
             /*加载配置信息*/
+            // The date text is filled before LoadConfig fits the label to it: an empty text never fits.
+            this.Timer1_Tick(this, EventArgs.Empty);
             this.LoadConfig();
             
             /*获取配置文件中的窗口位置，如果没有，则取默认值*/
@@ -448,6 +450,7 @@ namespace DigitalClockMini
             MenuDigitalClock.Checked = true;
             MenuTwelve.Checked = true;
             MenuTwentyFour.Checked = false;
+            MenuStopWatch.Checked = false;
             MenuCountDown.Checked = false;
 
             digitalClockCtrl1.SetClockType = ClockType.DigitalClock;
@@ -780,7 +783,7 @@ namespace DigitalClockMini
                                 MessageBoxIcon.Asterisk);
                 if (nDays == 0)
                 {
-                    MenuCountDown.Checked = false;
+                    menuRiQi.Checked = !menuRiQi.Checked;
                     return;
                 }
             }
