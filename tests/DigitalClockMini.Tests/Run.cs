@@ -29,6 +29,8 @@ namespace DigitalClockMini.Tests
 
         /// <summary>The texts of the message boxes the program showed, closed as they showed.</summary>
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>What the program wrote to standard output during the last start.</summary>
+        public static string Output;
         /// <summary>What the user does with Form2 when the countdown asks; by default closes it.</summary>
         public static Action<Form2> AnswerForm2;
         static Exception failure;
@@ -80,8 +82,19 @@ namespace DigitalClockMini.Tests
             };
             answer.Start();
             Application.Idle += idle;
-            typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
-            answer.Dispose();
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+            }
+            finally
+            {
+                Console.SetOut(console);
+                answer.Dispose();
+            }
+            Output = output.ToString();
             if (failure != null)
                 throw new Exception("the job failed", failure);
         }
