@@ -65,7 +65,6 @@ namespace SriClocks
         /// </summary>
         public int CountDownTime
         {
-            get { return countDownLeft; }
             set
             {
                 countDownLeft = value;
