@@ -13,11 +13,11 @@ namespace DigitalClockMini.Tests
         {
             Run.Install();
             Run.Start(form =>
-        {
-            Run.Click(form, "MenuGreen");
-            Assert.Equal(DigitalColor.Green, Run.Clock(form).SetDigitalColor);
-            Assert.True(Run.Item(form, "MenuGreen").Checked);
-            Assert.False(Run.Item(form, "MenuRed").Checked);
+            {
+                Run.Click(form, "MenuGreen");
+                Assert.Equal(DigitalColor.Green, Run.Clock(form).SetDigitalColor);
+                Assert.True(Run.Item(form, "MenuGreen").Checked);
+                Assert.False(Run.Item(form, "MenuRed").Checked);
             });
             Assert.Equal("Green", Run.Config("Color"));
             Run.Start(form => Assert.Equal(DigitalColor.Green, Run.Clock(form).SetDigitalColor));
@@ -28,20 +28,20 @@ namespace DigitalClockMini.Tests
         {
             Run.Install();
             Run.Start(form =>
-        {
-            Run.Click(form, "MenuTwelve");
-            Assert.Equal(new[] { Run.Trial(9) }, Run.Messages);
-            Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("hh:mm:ss")));
-            Assert.Equal("12", Run.Config("ClockFormat"));
-            Run.Click(form, "MenuTwentyFour");
-            Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("HH:mm:ss")));
-            Assert.False(Run.Item(form, "MenuTwelve").Checked);
-            Run.Click(form, "MenuTwelve");
+            {
+                Run.Click(form, "MenuTwelve");
+                Assert.Equal(new[] { Run.Trial(9) }, Run.Messages);
+                Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("hh:mm:ss")));
+                Assert.Equal("12", Run.Config("ClockFormat"));
+                Run.Click(form, "MenuTwentyFour");
+                Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("HH:mm:ss")));
+                Assert.False(Run.Item(form, "MenuTwelve").Checked);
+                Run.Click(form, "MenuTwelve");
             });
             Run.Start(form =>
-        {
-            Assert.Equal(ClockFormat.C12Hours, Run.Clock(form).ClockDisplayFormat);
-            Assert.True(Run.Item(form, "MenuTwelve").Checked);
+            {
+                Assert.Equal(ClockFormat.C12Hours, Run.Clock(form).ClockDisplayFormat);
+                Assert.True(Run.Item(form, "MenuTwelve").Checked);
             });
         }
 
@@ -50,17 +50,17 @@ namespace DigitalClockMini.Tests
         {
             Run.Install();
             Run.Start(form =>
-        {
-            Run.Click(form, "MenuStopWatch");
-            Assert.True(Run.Until(() => Run.Clock(form).Text == "00:00:00"));
-            Assert.True(Run.Until(() => Run.Clock(form).Text == "00:00:01"));
-            Assert.True(Run.Item(form, "MenuStopWatch").Checked);
-            Assert.False(Run.Item(form, "MenuDigitalClock").Checked);
+            {
+                Run.Click(form, "MenuStopWatch");
+                Assert.True(Run.Until(() => Run.Clock(form).Text == "00:00:00"));
+                Assert.True(Run.Until(() => Run.Clock(form).Text == "00:00:01"));
+                Assert.True(Run.Item(form, "MenuStopWatch").Checked);
+                Assert.False(Run.Item(form, "MenuDigitalClock").Checked);
 
-            Run.Click(form, "MenuTwelve");
-            Assert.False(Run.Item(form, "MenuStopWatch").Checked);
-            Assert.True(Run.Item(form, "MenuTwelve").Checked);
-            Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("hh:mm:ss")));
+                Run.Click(form, "MenuTwelve");
+                Assert.False(Run.Item(form, "MenuStopWatch").Checked);
+                Assert.True(Run.Item(form, "MenuTwelve").Checked);
+                Assert.True(Run.Until(() => Run.Clock(form).Text == DateTime.Now.ToString("hh:mm:ss")));
             });
         }
 

@@ -41,7 +41,7 @@ namespace DigitalClockMini.Tests
         }
 
         [Fact]
-        public void FullScreen_MaximizesBorderless_AndEscGivesBackTheCornerWindow()
+        public void FullScreen_TakesTheBorderAway_AndEscGivesBackTheCornerWindow()
         {
             Run.Install();
             Run.Start(form =>
@@ -144,6 +144,8 @@ namespace DigitalClockMini.Tests
             Process clock = Process.Start(new ProcessStartInfo("mono", "DigitalClockMini.exe") { WorkingDirectory = Run.Dir, UseShellExecute = false });
             Process.Start("timeout", "20 xdotool search --sync --onlyvisible --name mini mousemove --window %1 100 30 sleep 1 click 3 sleep 1 key Up Up Up Up Return").WaitForExit();
             Assert.True(clock.WaitForExit(10000));
+            // DigitalClock.exe runs on its own time: wait for what it writes.
+            Assert.True(Run.Until(() => File.Exists(log)));
             Assert.Equal("DigitalClock started with: 数字时钟:DigitalClock", File.ReadAllText(log));
         }
     }
