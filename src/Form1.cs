@@ -74,7 +74,7 @@ namespace DigitalClockMini
                 usetime = ngUseTime.ToString();
                 subKey.SetValue("usetime",usetime);
             }
-            regkey.Close();
+            subKey.Close();
 
             //检测是否开机自启动
             subKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
@@ -91,7 +91,7 @@ namespace DigitalClockMini
                 else
                     this.AutoStart.Checked = true;
             }
-            regkey.Close();
+            subKey.Close();
 
             /*加载配置信息*/
             // The date text is filled before LoadConfig fits the label to it: an empty text never fits.
@@ -281,11 +281,13 @@ namespace DigitalClockMini
             {
                 System.Diagnostics.Process.Start(processInfo);
             }
-            catch (System.ComponentModel.Win32Exception)
+            catch (System.ComponentModel.Win32Exception ex)
             {
+                // Without DigitalClock.exe the clock stays open and says why.
+                MessageBox.Show(ex.Message, "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
-            // The form is disposed whether or not DigitalClock.exe started; a Win32Exception from
-            // a failed launch is ignored.
+            // The form is disposed once DigitalClock.exe has started.
             this.Dispose();
         }
         private void 全屏PToolStripMenuItem_Click(object sender, EventArgs e)
@@ -551,6 +553,7 @@ namespace DigitalClockMini
             newForm.ShowDialog();
             // The value is read after the dialog closes, whichever way it was closed.
             int nMilliSecs = newForm.nMilliSecs;
+            newForm.Dispose();
 
             // Countdown mode always switches to borderless and keeps the menu check in step.
             FormBorderStyle = FormBorderStyle.None;
@@ -729,7 +732,14 @@ namespace DigitalClockMini
 			gFontSize = labelRiQi.Font.Size;
 			gFontStyle = labelRiQi.Font.Style;
 			labelTmp.Size = labelRiQi.Size;
-			FontFamily fontFamily = new FontFamily(labelRiQi.Font.Name);
+			// The fit is against the label's size now: a resize has already laid the label out.
+			// Before the first tick there is no date text, which could never fit that size.
+			if (gsRiQi != "")
+			{
+				gLabelWidth = labelRiQi.Width;
+				gLabelHeight = labelRiQi.Height;
+			}
+			FontFamily fontFamily = labelRiQi.Font.FontFamily;
 			float nSize = labelRiQi.Font.Size;
 			labelTmp.AutoSize = true;
 			labelTmp.Text = gsRiQi;
@@ -764,10 +774,6 @@ namespace DigitalClockMini
 			// With AutoSize off the label keeps filling its docked column instead of shrinking to
 			// its text.
 			labelRiQi.AutoSize = false;
-			// The new size becomes the baseline for the next call, so each resize or toggle fits
-			// against the current label and not the designer size.
-			gLabelWidth = labelRiQi.Width;
-			gLabelHeight = labelRiQi.Height;
 		}
 
 		private	void MenuRiQi_Click(object sender, EventArgs e)
