@@ -105,8 +105,7 @@ namespace DigitalClockMini
             if (string.IsNullOrEmpty(leftxml))
             {
                 //取默认值，也就是取右上角的坐标
-                Rectangle screenSize = new Rectangle();
-                screenSize = Screen.GetWorkingArea(this);
+                Rectangle screenSize = Screen.GetWorkingArea(this);
                 // The default puts the form near the top right of the working area. For example,
                 // 1920×1040 gives x 1536, y 86.
                 this.Location = new Point(screenSize.Width*4/5,screenSize.Height/12);
@@ -322,8 +321,7 @@ namespace DigitalClockMini
 			{
                 WindowState = FormWindowState.Normal;
 				FormBorderStyle = FormBorderStyle.Sizable;
-				Rectangle screenSize = new Rectangle();
-				screenSize = Screen.GetWorkingArea(this);
+				Rectangle screenSize = Screen.GetWorkingArea(this);
 				this.Location = new Point(screenSize.Width * 4 / 5,screenSize.Height/12);
 			}
 
@@ -580,8 +578,7 @@ namespace DigitalClockMini
                 this.MenuFullScreen.Checked = false;
                 WindowState = FormWindowState.Normal;
                 FormBorderStyle = FormBorderStyle.Sizable;
-                Rectangle screenSize = new Rectangle();
-                screenSize = Screen.GetWorkingArea(this);
+                Rectangle screenSize = Screen.GetWorkingArea(this);
                 // Leaving full screen restores the default corner. The width becomes a quarter of
                 // the working area, e.g. 1920 → 480.
                 this.Location = new Point(screenSize.Width * 4 / 5, screenSize.Height / 12);
